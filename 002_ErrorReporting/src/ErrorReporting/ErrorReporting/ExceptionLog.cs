@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace ErrorReporting
+{
+    [Serializable()]
+    class ExceptionLog
+    {
+        [NonSerialized()]
+        string cur = System.Windows.Forms.Application.StartupPath + "\\ErrorInfo.xml";
+
+        public ExceptionLog()
+        {
+        }
+
+        [NonSerialized()]
+        public List<ErrorElement> Elements;
+        public ErrorElement[] Errors;
+
+        public bool Save()
+        {
+            try
+            {
+                this.Errors = this.Elements.ToArray();
+
+                using (System.IO.FileStream fs = new System.IO.FileStream(cur, System.IO.FileMode.Create))
+                {
+                    System.Runtime.Serialization.Formatters.Soap.SoapFormatter SoapFormatterInp = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
+                    SoapFormatterInp.Serialize(fs, this);
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        public bool Load()
+        {
+            bool isSuccess = false;
+            try
+            {
+                System.Runtime.Serialization.Formatters.Soap.SoapFormatter SoapFormatterInp = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
+                System.IO.FileInfo fi = new System.IO.FileInfo(cur);
+
+                if (fi.Exists)
+                {
+                    using (System.IO.FileStream fs = fi.OpenRead())
+                    {
+                        ExceptionLog obj = (ExceptionLog)SoapFormatterInp.Deserialize(fs);
+                        this.Errors = obj.Errors;
+                        this.Elements = new List<ErrorElement>();
+                        this.Elements.AddRange(this.Errors);
+                        isSuccess = true;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            return isSuccess;
+        }
+    }
+}
