@@ -256,6 +256,7 @@ namespace WMP_増殖_
 						ElementList[this.pages].Num = this.pages;
 						ElementList[this.pages].Click += new System.EventHandler(FrontUI_Click);
 						ElementList[this.pages].DoubleClick += new System.EventHandler(FrontUI_DoubleClick);
+						ElementList[this.pages].Loop = loopplay;
 
 						if (sv)
 						{
@@ -537,10 +538,7 @@ namespace WMP_増殖_
 			if (mdi)
 			{
 				Form f = (Form)sender;
-				if (f.Controls.Count > 0)
-				{
-					ElementList.Remove((WMPElement)f.Controls[0]);
-				}
+				ElementList.RemoveAt(FormChildren.IndexOf(f));
 				FormChildren.Remove(f);
 				f.Dispose();
 				pages--;
