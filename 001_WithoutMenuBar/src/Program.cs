@@ -86,7 +86,7 @@ namespace WMP_増殖_
             Exception ex = e.ExceptionObject as Exception;
             try
             {
-                Assembly assm = Assembly.LoadFile(Application.StartupPath + @"\ErrorReporting.dll");//DLLのロード
+                Assembly assm = Assembly.LoadFile(Path.Combine(Application.StartupPath, "ErrorReporting.dll"));//DLLのロード
                 Type t = assm.GetType("ErrorReporting.ErrorReporting");//ロードしたDLLから関数のクラス型を定義
                 System.Reflection.MethodInfo c = t.GetMethod("ErrorReport");//ロードした関数のメソッドを定義
                 c.Invoke(null, new object[] { ex });
@@ -111,7 +111,7 @@ namespace WMP_増殖_
             Exception ex = e.Exception;
             try
             {
-                Assembly assm = Assembly.LoadFile(Application.StartupPath + @"\ErrorReporting.dll");//DLLのロード
+                Assembly assm = Assembly.LoadFile(Path.Combine(Application.StartupPath, "ErrorReporting.dll"));//DLLのロード
                 Type t = assm.GetType("ErrorReporting.ErrorReporting");//ロードしたDLLから関数のクラス型を定義
                 System.Reflection.MethodInfo c = t.GetMethod("ErrorReport");//ロードした関数のメソッドを定義
                 c.Invoke(null, new object[] { ex });

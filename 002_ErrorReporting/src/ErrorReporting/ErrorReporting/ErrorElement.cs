@@ -3,7 +3,7 @@ using System;
 namespace ErrorReporting
 {
     [Serializable()]
-    struct ErrorElement
+    class ErrorElement
     {
         public string Date;
         public Exception Error;

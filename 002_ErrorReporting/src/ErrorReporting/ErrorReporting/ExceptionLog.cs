@@ -9,7 +9,7 @@ namespace ErrorReporting
     class ExceptionLog
     {
         [NonSerialized()]
-        string cur = System.Windows.Forms.Application.StartupPath + "\\ErrorInfo.xml";
+        string cur = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "ErrorInfo.xml");
 
         public ExceptionLog()
         {
