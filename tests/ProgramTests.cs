@@ -46,10 +46,15 @@ namespace WMP_増殖_.Tests
         [Fact]
         public void ManyOpenFillsTheEmptyPageThenAddsPagesAndJumpsToOpenFilesUnlessRepetitionIsAllowed()
         {
-            string a = Path.GetTempFileName(), b = Path.GetTempFileName();
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string a = Path.Combine(dir, "a.mp3"), b = Path.Combine(dir, "b.mp3");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(a, "");
+            File.WriteAllText(b, "");
             using (TestForm1 f = Ui.Start())
             {
                 FrontUI ui = Ui.Front(f);
+                Ui.Field<OpenFileDialog>(f, "openFileDialog1").InitialDirectory = dir;
                 ManyOpen(f, a, b);
                 Assert.Equal(new[] { a, b }, Ui.Players(ui).Select(p => p.URL));
                 Assert.Equal(1, ui.Page);
@@ -64,6 +69,7 @@ namespace WMP_増殖_.Tests
                 Assert.Equal(2, ui.Page);
                 Assert.Equal("3ページ    合計3ページ", Ui.Status(f));
             }
+            Directory.Delete(dir, true);
         }
 
         static void ManyOpen(Form1 f, params string[] files)
@@ -281,12 +287,12 @@ namespace WMP_増殖_.Tests
         [Fact]
         public void LoopPlayRestartsEndedMediaOnlyWhileOn()
         {
-            string wav = Ui.Wave(0.1);
-            using (TestForm1 f = Ui.Start(wav))
+            string[] wav = { Ui.Wave(0.1), Ui.Wave(0.1) };
+            using (TestForm1 f = Ui.Start(wav[0]))
             {
                 FrontUI ui = Ui.Front(f);
                 Ui.Menu(f, "ループ再生LToolStripMenuItem");
-                ui.AddURL(Ui.Wave(0.1));
+                ui.AddURL(wav[1]);
                 int[] plays = new int[2];
                 AxWindowsMediaPlayer[] players = Ui.Players(ui);
                 for (int i = 0; i < 2; i++)
@@ -304,6 +310,7 @@ namespace WMP_増殖_.Tests
                 Ui.Pump(400);
                 Assert.Equal(new[] { 0, 0 }, plays);
             }
+            Array.ForEach(wav, File.Delete);
         }
 
         [Fact]
