@@ -68,6 +68,10 @@ namespace WMP_増殖_.Tests
                 Assert.Equal(3, ui.Maximum);
                 Assert.Equal(2, ui.Page);
                 Assert.Equal("3ページ    合計3ページ", Ui.Status(f));
+
+                Ui.Answer<Form>(d => ((Button)d.CancelButton).PerformClick());
+                Ui.Menu(f, "たくさん開くMToolStripMenuItem");
+                Assert.Equal(3, ui.Maximum);
             }
             Directory.Delete(dir, true);
         }

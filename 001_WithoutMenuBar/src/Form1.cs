@@ -129,7 +129,10 @@ namespace WMP_増殖_
 
         private void たくさん開くMToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string[] sFile = openFileDialog1.FileNames;
             for (int i = 0; i < sFile.Length; i++)
             {
