@@ -9,7 +9,7 @@ namespace ErrorReporting
     class ExceptionLog
     {
         [NonSerialized()]
-        string cur = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "ErrorInfo.xml");
+        string path = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "ErrorInfo.xml");
 
         public ExceptionLog()
         {
@@ -25,10 +25,10 @@ namespace ErrorReporting
             {
                 this.Errors = this.Elements.ToArray();
 
-                using (System.IO.FileStream fs = new System.IO.FileStream(cur, System.IO.FileMode.Create))
+                using (System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Create))
                 {
-                    System.Runtime.Serialization.Formatters.Soap.SoapFormatter SoapFormatterInp = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
-                    SoapFormatterInp.Serialize(fs, this);
+                    System.Runtime.Serialization.Formatters.Soap.SoapFormatter formatter = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
+                    formatter.Serialize(fs, this);
                 }
                 return true;
             }
@@ -44,14 +44,14 @@ namespace ErrorReporting
             bool isSuccess = false;
             try
             {
-                System.Runtime.Serialization.Formatters.Soap.SoapFormatter SoapFormatterInp = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
-                System.IO.FileInfo fi = new System.IO.FileInfo(cur);
+                System.Runtime.Serialization.Formatters.Soap.SoapFormatter formatter = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
+                System.IO.FileInfo fi = new System.IO.FileInfo(path);
 
                 if (fi.Exists)
                 {
                     using (System.IO.FileStream fs = fi.OpenRead())
                     {
-                        ExceptionLog obj = (ExceptionLog)SoapFormatterInp.Deserialize(fs);
+                        ExceptionLog obj = (ExceptionLog)formatter.Deserialize(fs);
                         this.Errors = obj.Errors;
                         this.Elements = new List<ErrorElement>();
                         this.Elements.AddRange(this.Errors);

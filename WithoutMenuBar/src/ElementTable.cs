@@ -8,10 +8,10 @@ namespace WMP_増殖_
 {
 	public class ElementTable : UserControl
 	{
-		private int l;
+		private int column;
 		private bool scrolbar = false;
 		private string url = "";
-		private Point p = new Point(0, 0);
+		private Point position = new Point(0, 0);
 		private Font font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 		private StringFormat format = new StringFormat();
 
@@ -50,21 +50,21 @@ namespace WMP_増殖_
 			}
 
 			panel1.Controls[panel1.Controls.Count - 1].Size = new Size(w, h);
-			panel1.Controls[panel1.Controls.Count - 1].Location = p;
+			panel1.Controls[panel1.Controls.Count - 1].Location = position;
 			panel1.Controls[panel1.Controls.Count - 1].Controls.Add(element);
 
 			panelList.Add(panel1.Controls[panel1.Controls.Count - 1]);
 
-			if (l > 2)
+			if (column > 2)
 			{
-				this.l = 0;
-				p.Y += panel1.Controls[panel1.Controls.Count - 1].Height;
-				p.X = 0;
+				this.column = 0;
+				position.Y += panel1.Controls[panel1.Controls.Count - 1].Height;
+				position.X = 0;
 			}
 			else
 			{
-				this.l++;
-				p.X += panel1.Controls[panel1.Controls.Count - 1].Width;
+				this.column++;
+				position.X += panel1.Controls[panel1.Controls.Count - 1].Width;
 			}
 
 			if (!scrolbar && panel1.VerticalScroll.Visible)
@@ -77,8 +77,8 @@ namespace WMP_増殖_
 		public void RefreshLayout()
 		{
 			panel1.SuspendLayout();
-			this.l = 0;
-			p = new Point();
+			this.column = 0;
+			position = new Point();
 
 			int w = 0, h = 0;
 			if (panel1.VerticalScroll.Visible)
@@ -103,18 +103,18 @@ namespace WMP_増殖_
 			{
 				panel1.Controls.Add(panelList[i]);
 				panel1.Controls[i].Size = new Size(w, h);
-				panel1.Controls[i].Location = p;
+				panel1.Controls[i].Location = position;
 
-				if (l > 2)
+				if (column > 2)
 				{
-					this.l = 0;
-					p.Y += panel1.Controls[i].Height;
-					p.X = 0;
+					this.column = 0;
+					position.Y += panel1.Controls[i].Height;
+					position.X = 0;
 				}
 				else
 				{
-					this.l++;
-					p.X += panel1.Controls[i].Width;
+					this.column++;
+					position.X += panel1.Controls[i].Width;
 				}
 			}
 			panel1.ResumeLayout();
@@ -138,8 +138,8 @@ namespace WMP_増殖_
 			}
 
 			panel1.SuspendLayout();
-			this.l = 0;
-			p = new Point();
+			this.column = 0;
+			position = new Point();
 
 			int w = 0, h = 0;
 			if (panel1.VerticalScroll.Visible)
@@ -156,18 +156,18 @@ namespace WMP_増殖_
 			for (int i = 0; i < panelList.Count; i++)
 			{
 				panel1.Controls[i].Size = new Size(w, h);
-				panel1.Controls[i].Location = p;
+				panel1.Controls[i].Location = position;
 
-				if (l > 2)
+				if (column > 2)
 				{
-					this.l = 0;
-					p.Y += panel1.Controls[i].Height;
-					p.X = 0;
+					this.column = 0;
+					position.Y += panel1.Controls[i].Height;
+					position.X = 0;
 				}
 				else
 				{
-					this.l++;
-					p.X += panel1.Controls[i].Width;
+					this.column++;
+					position.X += panel1.Controls[i].Width;
 				}
 			}
 			panel1.ResumeLayout();

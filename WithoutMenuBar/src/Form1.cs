@@ -32,10 +32,10 @@ namespace WMP_増殖_
 
         private void Form1_Shown(object sender, EventArgs e)
         {
-            string[] sa = System.Environment.GetCommandLineArgs();
-            if (sa.Length > 1)
+            string[] args = System.Environment.GetCommandLineArgs();
+            if (args.Length > 1)
             {
-                frontUI1.Startup(sa, this);
+                frontUI1.Startup(args, this);
             }
             else
             {
@@ -99,13 +99,13 @@ namespace WMP_増殖_
             TopMost = true;
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                string[] f =
+                string[] files =
                     (string[])e.Data.GetData(DataFormats.FileDrop, false);
-                if (f.Length > 0)
+                if (files.Length > 0)
                 {
-                    for (int i = 0; i < f.Length; i++)
+                    for (int i = 0; i < files.Length; i++)
                     {
-                        frontUI1.AddURL(f[i]);
+                        frontUI1.AddURL(files[i]);
                     }
                 }
             }

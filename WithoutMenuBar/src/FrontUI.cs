@@ -14,10 +14,10 @@ namespace WMP_増殖_
 
 		private Form1 form;
 
-		private int buffer;
+		private int selected;
 		private int page;
 		private int pages = 1;
-		private bool sv;
+		private bool thumbnail;
 		private bool mdi;
 		private bool loopplay;
 		private bool repetition;
@@ -159,7 +159,7 @@ namespace WMP_増殖_
 			if (this.showThumbnailHandler != null)
 			{
                 this.showThumbnailHandler(this, EventArgs.Empty);
-				this.sv = true;
+				this.thumbnail = true;
 			}
 		}
 
@@ -168,7 +168,7 @@ namespace WMP_増殖_
 			if (this.hideThumbnailHandler != null)
 			{
                 this.hideThumbnailHandler(this, EventArgs.Empty);
-				this.sv = false;
+				this.thumbnail = false;
 			}
 		}
 		#endregion
@@ -215,15 +215,15 @@ namespace WMP_増殖_
 
 		public void AddURL(string url, bool check)
 		{
-			bool b = false;
+			bool found = false;
 			if (check)
 			{
 				for (int i = 0; i < ElementList.Count; i++ )
 				{
 					if (url.Equals(ElementList[i].URL))
 					{
-						b = true;
-						if (sv)
+						found = true;
+						if (thumbnail)
 						{
 							this.page = i;
 							break;
@@ -238,13 +238,13 @@ namespace WMP_増殖_
 				}
 			}
 
-			if (!b) {
+			if (!found) {
 				if (!mdi)
 				{
 					if (String.IsNullOrEmpty(this.ElementList[this.page].URL))//割り込める空き領域を発見
 					{
 						ElementList[this.page].URL = url;
-						if (sv && buffer == this.page)
+						if (thumbnail && selected == this.page)
 						{
 							this.elementTable1.Text = ElementList[this.page].URL;
 						}
@@ -258,7 +258,7 @@ namespace WMP_増殖_
 						ElementList[this.pages].DoubleClick += new System.EventHandler(FrontUI_DoubleClick);
 						ElementList[this.pages].Loop = loopplay;
 
-						if (sv)
+						if (thumbnail)
 						{
 							ElementList[this.pages].Visible = true;
 							this.elementTable1.Add(ElementList[this.pages]);
@@ -344,7 +344,7 @@ namespace WMP_増殖_
 
 		public void RefreshLayout()
 		{
-			if (sv)
+			if (thumbnail)
 			{
 				elementTable1.RefreshLayout();
 			}
@@ -506,7 +506,7 @@ namespace WMP_増殖_
 			if (elementTable1.Visible)
 			{
 				elementTable1.Text = ((WMPElement)sender).URL;
-				buffer = ((WMPElement)sender).Num;
+				selected = ((WMPElement)sender).Num;
 			}
 		}
 

@@ -54,11 +54,11 @@ namespace WMP_増殖_
                 {
                     //メインウインドウ有効なプロセスを取得かつ無名のプロセスを除外
                     Process p = null;
-                    foreach (Process i in ps)
+                    foreach (Process process in ps)
                     {
-                        if (i.MainWindowHandle != System.IntPtr.Zero && !string.IsNullOrEmpty(i.MainWindowTitle))
+                        if (process.MainWindowHandle != System.IntPtr.Zero && !string.IsNullOrEmpty(process.MainWindowTitle))
                         {
-                            p = i;
+                            p = process;
                             break;
                         }
                     }
@@ -88,8 +88,8 @@ namespace WMP_増殖_
             {
                 Assembly assm = Assembly.LoadFile(Path.Combine(Application.StartupPath, "ErrorReporting.dll"));//DLLのロード
                 Type t = assm.GetType("ErrorReporting.ErrorReporting");//ロードしたDLLから関数のクラス型を定義
-                System.Reflection.MethodInfo c = t.GetMethod("ErrorReport");//ロードした関数のメソッドを定義
-                c.Invoke(null, new object[] { ex });
+                MethodInfo method = t.GetMethod("ErrorReport");//ロードした関数のメソッドを定義
+                method.Invoke(null, new object[] { ex });
             }
             catch
             {
@@ -113,8 +113,8 @@ namespace WMP_増殖_
             {
                 Assembly assm = Assembly.LoadFile(Path.Combine(Application.StartupPath, "ErrorReporting.dll"));//DLLのロード
                 Type t = assm.GetType("ErrorReporting.ErrorReporting");//ロードしたDLLから関数のクラス型を定義
-                System.Reflection.MethodInfo c = t.GetMethod("ErrorReport");//ロードした関数のメソッドを定義
-                c.Invoke(null, new object[] { ex });
+                MethodInfo method = t.GetMethod("ErrorReport");//ロードした関数のメソッドを定義
+                method.Invoke(null, new object[] { ex });
             }
             catch
             {

@@ -13,16 +13,16 @@ namespace WMP_増殖_
             axWindowsMediaPlayer1.settings.enableErrorDialogs = true;
         }
 
-        int p;
+        int num;
         public int Num
         {
             get
             {
-                return p;
+                return num;
             }
             set
             {
-                p = value;
+                num = value;
             }
         }
         public string URL
