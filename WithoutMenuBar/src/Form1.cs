@@ -22,8 +22,7 @@ namespace WMP_増殖_
             if (m.Msg == WM_COPYDATA)
             {
                 TopMost = true;
-                COPYDATASTRUCT cd = new COPYDATASTRUCT();
-                cd = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
+                COPYDATASTRUCT cd = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
                 frontUI1.AddURL(Encoding.Default.GetString(Convert.FromBase64String(cd.lpData)));
                 TopMost = false;
             }
